@@ -1,0 +1,15 @@
+using UnityEngine.UI;
+using UnityEngine;
+ using UnityEngine.SceneManagement;
+
+public class 最高分 : MonoBehaviour
+{
+    public Text fenshu;
+    int gao;
+        void Update()
+    {
+        gao=PlayerPrefs.GetInt("最高分数",0);
+        fenshu.text=gao.ToString();
+                 
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class 音乐音量 : MonoBehaviour
+{
+    void Start()
+    {
+        GetComponent<AudioSource>().volume = PlayerPrefs.GetFloat("音乐",0.8f);
+    }
+    void Update()
+    {
+    }
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+public class 镜头移动 : MonoBehaviour
+{
+    public Transform jintou;
+    float time;
+    int a=0;
+    void FixedUpdate()
+    {
+        if(a>=5&&time>0)
+        {
+             jintou.position= new Vector3(jintou.position.x,jintou.position.y+0.1f,jintou.position.z);
+             time--;
+        }
+    }
+    void Update()
+    {
+        if(Input.GetMouseButtonUp(0)&&PlayerPrefs.GetInt("当前分数")<99)
+        {
+            time=29;
+            a++;
+
+        }
+    }
+}

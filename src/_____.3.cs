@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class 滑动条音效 : MonoBehaviour
+{
+
+    void Start()
+    {
+        GetComponent<Slider>().value = PlayerPrefs.GetFloat("音效",0.8f);
+    }
+    void Update()
+    {
+    }
+}
