@@ -1,0 +1,4 @@
+using UnityEngine;
+
+Host.Start();
+while (!Application.QuitAsked && Console.ReadLine() is { } line) Host.Run(line);
