@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's player loop: runs the scripts of the scene frame by frame,
-// destroys what is due and loads scenes through the builder that the host hands in.
+// destroys what is due and loads scenes through the builder that the host hands in; no rendering, physics or sound.
 using System.Reflection;
 
 namespace UnityEngine
