@@ -8,7 +8,7 @@ public class 最高分 : MonoBehaviour
     int gao;
         void Update()
     {
-        gao=PlayerPrefs.GetInt("最高分数",0);
+        gao=PlayerPrefs.GetInt(分数储存.最高分数,0);
         fenshu.text=gao.ToString();
                  
     }

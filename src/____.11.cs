@@ -4,7 +4,7 @@ public class 音乐音量 : MonoBehaviour
 {
     void Start()
     {
-        GetComponent<AudioSource>().volume = PlayerPrefs.GetFloat("音乐",0.8f);
+        GetComponent<AudioSource>().volume = PlayerPrefs.GetFloat(分数储存.音乐,0.8f);
     }
     void Update()
     {

@@ -4,7 +4,7 @@ public class 音效音量 : MonoBehaviour
 {
     void Start()
     {
-        GetComponent<AudioSource>().volume = PlayerPrefs.GetFloat("音效",0.8f);
+        GetComponent<AudioSource>().volume = PlayerPrefs.GetFloat(分数储存.音效,0.8f);
     }
     void Update()
     {

@@ -17,7 +17,7 @@ public class 镜头移动 : MonoBehaviour
     }
     void Update()
     {
-        if(Input.GetMouseButtonUp(0)&&PlayerPrefs.GetInt("当前分数")<99)
+        if(Input.GetMouseButtonUp(0)&&PlayerPrefs.GetInt(分数储存.当前分数)<99)
         {
             time=29;
             a++;

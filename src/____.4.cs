@@ -10,11 +10,11 @@ public class 失败分数 : MonoBehaviour
     int al1;
     void Update()
     {
-        al= PlayerPrefs.GetInt("当前分数");
-        al1=PlayerPrefs.GetInt("最高分数");
+        al= PlayerPrefs.GetInt(分数储存.当前分数);
+        al1=PlayerPrefs.GetInt(分数储存.最高分数);
         if(al>al1)
         {
-        PlayerPrefs.SetInt("最高分数",al);
+        PlayerPrefs.SetInt(分数储存.最高分数,al);
         }
         fenshu.text=al.ToString();
     }

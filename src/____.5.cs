@@ -8,7 +8,7 @@ public class 失败成就 : MonoBehaviour
     int lou = 0;
     void Update()
     {
-        lou = PlayerPrefs.GetInt("当前分数");
+        lou = PlayerPrefs.GetInt(分数储存.当前分数);
         if (lou < 30)
         {
             fenshu.text =null ;

@@ -22,11 +22,11 @@ public class 游戏设置 : MonoBehaviour
     public void music(float gamemusic)
     {
         AudioSource ausour = xuanze.GetComponent<AudioSource>();
-        PlayerPrefs.SetFloat("音乐", gamemusic);
-        ausour.volume = PlayerPrefs.GetFloat("音乐");
+        PlayerPrefs.SetFloat(分数储存.音乐, gamemusic);
+        ausour.volume = PlayerPrefs.GetFloat(分数储存.音乐);
     }
     public void yinxiao(float gamemusic)
     {
-        PlayerPrefs.SetFloat("音效", gamemusic);
+        PlayerPrefs.SetFloat(分数储存.音效, gamemusic);
     }
 }

@@ -7,7 +7,7 @@ public class 滑动条音乐 : MonoBehaviour
 
     void Start()
     {
-        GetComponent<Slider>().value = PlayerPrefs.GetFloat("音乐",0.8f);
+        GetComponent<Slider>().value = PlayerPrefs.GetFloat(分数储存.音乐,0.8f);
     }
 
     void Update()

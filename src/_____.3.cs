@@ -6,7 +6,7 @@ public class 滑动条音效 : MonoBehaviour
 
     void Start()
     {
-        GetComponent<Slider>().value = PlayerPrefs.GetFloat("音效",0.8f);
+        GetComponent<Slider>().value = PlayerPrefs.GetFloat(分数储存.音效,0.8f);
     }
     void Update()
     {

@@ -14,10 +14,10 @@ public class 楼层数 : MonoBehaviour
         {
             lou++;
             fenshu.text=lou.ToString();
-            PlayerPrefs.SetInt("当前分数", lou);
-            if(PlayerPrefs.GetInt("当前分数")>PlayerPrefs.GetInt("最高分数"))
+            PlayerPrefs.SetInt(分数储存.当前分数, lou);
+            if(PlayerPrefs.GetInt(分数储存.当前分数)>PlayerPrefs.GetInt(分数储存.最高分数))
             {
-                     PlayerPrefs.SetInt("最高分数",PlayerPrefs.GetInt("当前分数"));
+                     PlayerPrefs.SetInt(分数储存.最高分数,PlayerPrefs.GetInt(分数储存.当前分数));
             }
         }
         

@@ -9,7 +9,7 @@ public class 最高分成就 : MonoBehaviour
     int gao = 0;
     void Update()
     {
-        gao = PlayerPrefs.GetInt("最高分数");
+        gao = PlayerPrefs.GetInt(分数储存.最高分数);
         if (gao < 30)
         {
             fenshu.text = "交流层";

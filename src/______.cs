@@ -15,7 +15,7 @@ public class 显示通过画面 : MonoBehaviour
     void Update()
     {
         
-             if(PlayerPrefs.GetInt("当前分数")>=100)
+             if(PlayerPrefs.GetInt(分数储存.当前分数)>=100)
            {
                time+=Time.deltaTime;
              if(time>5)

@@ -40,7 +40,7 @@ public class GameTests
     [Fact]
     public void Best_score_screen_shows_the_saved_score_its_layer_and_title()
     {
-        PlayerPrefs.SetInt("最高分数", 46);
+        PlayerPrefs.SetInt(分数储存.最高分数, 46);
         Run("点击最高分");
         Assert.Equal(3, Engine.Scene);
         Assert.Equal(("46", "中间层", "中间层宗师"), (Text("最高分"), Text("层"), Text("成就")));
@@ -134,15 +134,15 @@ public class GameTests
     [Fact]
     public void Each_click_adds_a_floor_up_to_100()
     {
-        PlayerPrefs.SetInt("最高分数", 2);
+        PlayerPrefs.SetInt(分数储存.最高分数, 2);
         Run("点击开始游戏", "click");
-        Assert.Equal(("1", 1, 2), (Text("分数"), PlayerPrefs.GetInt("当前分数"), PlayerPrefs.GetInt("最高分数")));
+        Assert.Equal(("1", 1, 2), (Text("分数"), PlayerPrefs.GetInt(分数储存.当前分数), PlayerPrefs.GetInt(分数储存.最高分数)));
         Clicks(2);
-        Assert.Equal(("3", 3, 3), (Text("分数"), PlayerPrefs.GetInt("当前分数"), PlayerPrefs.GetInt("最高分数")));
+        Assert.Equal(("3", 3, 3), (Text("分数"), PlayerPrefs.GetInt(分数储存.当前分数), PlayerPrefs.GetInt(分数储存.最高分数)));
         Clicks(97);
         var houses = Houses.Length;
         Run("click");
-        Assert.Equal(("100", 100), (Text("分数"), PlayerPrefs.GetInt("当前分数")));
+        Assert.Equal(("100", 100), (Text("分数"), PlayerPrefs.GetInt(分数储存.当前分数)));
         Assert.Equal(houses, Houses.Length);
     }
 
@@ -159,12 +159,12 @@ public class GameTests
     [Fact]
     public void A_miss_ends_the_game_with_the_floors_reached()
     {
-        PlayerPrefs.SetInt("最高分数", 50);
+        PlayerPrefs.SetInt(分数储存.最高分数, 50);
         Run("点击开始游戏");
         Clicks(3);
         Run("miss");
         Assert.Equal(2, Engine.Scene);
-        Assert.Equal(("3", null, 50), (Text("分数"), Text("成就"), PlayerPrefs.GetInt("最高分数")));
+        Assert.Equal(("3", null, 50), (Text("分数"), Text("成就"), PlayerPrefs.GetInt(分数储存.最高分数)));
     }
 
     [Theory]
@@ -181,8 +181,8 @@ public class GameTests
     public void Layers_and_titles_change_at_each_edge(int floors, string layer, string title)
     {
         Run("点击开始游戏", "click", "click");
-        PlayerPrefs.SetInt("当前分数", floors);
-        PlayerPrefs.SetInt("最高分数", 0);
+        PlayerPrefs.SetInt(分数储存.当前分数, floors);
+        PlayerPrefs.SetInt(分数储存.最高分数, 0);
         Run("wait 0.02");
         Assert.Equal(layer, Text("关卡"));
         Run("miss");
