@@ -6,10 +6,10 @@ public class 镜头移动 : MonoBehaviour
 {
     public Transform jintou;
     float time;
-    int a=0;
+    int dianji=0;
     void FixedUpdate()
     {
-        if(a>=5&&time>0)
+        if(dianji>=5&&time>0)
         {
              jintou.position= new Vector3(jintou.position.x,jintou.position.y+0.1f,jintou.position.z);
              time--;
@@ -20,7 +20,7 @@ public class 镜头移动 : MonoBehaviour
         if(Input.GetMouseButtonUp(0)&&PlayerPrefs.GetInt(分数储存.当前分数)<99)
         {
             time=29;
-            a++;
+            dianji++;
 
         }
     }

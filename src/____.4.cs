@@ -6,16 +6,16 @@ public class 失败分数 : MonoBehaviour
 {
     //游戏楼层
     public Text fenshu;
-    int al;
-    int al1;
+    int lou;
+    int gao;
     void Update()
     {
-        al= PlayerPrefs.GetInt(分数储存.当前分数);
-        al1=PlayerPrefs.GetInt(分数储存.最高分数);
-        if(al>al1)
+        lou= PlayerPrefs.GetInt(分数储存.当前分数);
+        gao=PlayerPrefs.GetInt(分数储存.最高分数);
+        if(lou>gao)
         {
-        PlayerPrefs.SetInt(分数储存.最高分数,al);
+        PlayerPrefs.SetInt(分数储存.最高分数,lou);
         }
-        fenshu.text=al.ToString();
+        fenshu.text=lou.ToString();
     }
 }

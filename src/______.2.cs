@@ -13,8 +13,8 @@ public class fanzichuangjian : MonoBehaviour
 
     private void Update()
     {
-        int a = int.Parse(zhuangyao.text);
-        if (Input.GetMouseButtonUp(0) && a < 100)
+        int lou = int.Parse(zhuangyao.text);
+        if (Input.GetMouseButtonUp(0) && lou < 100)
         {
             Instantiate(ab, fangzi.position, fangzi.rotation, hengzou);
         }
