@@ -21,9 +21,8 @@ public class 游戏设置 : MonoBehaviour
     //音量大小调整
     public void music(float gamemusic)
     {
-        AudioSource ausour = xuanze.GetComponent<AudioSource>();
         PlayerPrefs.SetFloat(分数储存.音乐, gamemusic);
-        ausour.volume = PlayerPrefs.GetFloat(分数储存.音乐);
+        xuanze.GetComponent<AudioSource>().volume = PlayerPrefs.GetFloat(分数储存.音乐);
     }
     public void yinxiao(float gamemusic)
     {
